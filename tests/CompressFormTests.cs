@@ -177,7 +177,6 @@ public class CompressFormTests
     [Fact]
     public void Closing_the_window_kills_a_running_ghostscript()
     {
-        Label label;
-        Interrupt("close", f => f.Close(), out label);
+        Interrupt("close", f => f.Close(), out _);
     }
 }
