@@ -358,6 +358,7 @@ namespace freepdfcompressor
                     // Killing ends the output stream, so the read loop finishes. Kill throws if
                     // the process has already exited, and that is ignored.
                     exeProcess.Kill();
+                    exeProcess.Close();
                     exeProcess = null;
                 }
                 catch

@@ -35,9 +35,11 @@ static class Ui
         Get<Button>(form, button).PerformClick();
     }
 
+    /// <summary>A handle of the test's own on the window's running Ghostscript, which Stop closes in the window.</summary>
     public static Process Ghostscript(CompressForm form)
     {
-        return (Process)typeof(CompressForm).GetField("exeProcess", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        var gs = (Process)typeof(CompressForm).GetField("exeProcess", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        return Process.GetProcessById(gs.Id);
     }
 
     /// <summary>Runs the loop; each tick also hands the open main window to onTick. Returns the messages shown.</summary>
