@@ -105,7 +105,7 @@ namespace freepdfcompressor
                 return;
             }
 
-            FileInfo fileInfo_pdf = new FileInfo(pdfTextBox.Text);
+            FileInfo pdfFileInfo = new FileInfo(pdfTextBox.Text);
 
             if (String.IsNullOrEmpty(outputTextBox.Text))
             {
@@ -184,8 +184,8 @@ namespace freepdfcompressor
 	            	return;
 	            }
 	            
-	            FileInfo fileInfo_gswin = new FileInfo(psi.FileName);
-	            if(fileInfo_gswin.Length<=139000){
+	            FileInfo gswinFileInfo = new FileInfo(psi.FileName);
+	            if(gswinFileInfo.Length<=139000){
 	                return;
 	            }
 	            
@@ -244,7 +244,7 @@ namespace freepdfcompressor
 	
 	            output = exeProcess.StandardOutput;
 	
-	            int currentpageNumber = 0;
+	            int currentPageNumber = 0;
 	            while ((oneLine = output.ReadLine()) != null) {
 	                // Checked on every line, because a Stop click is only handled inside the
 	                // DoEvents call in showMessage.
@@ -256,12 +256,12 @@ namespace freepdfcompressor
 	                    if (oneLine!="") {
 	                        try
 	                        {
-	                            currentpageNumber = int.Parse(oneLine);
+	                            currentPageNumber = int.Parse(oneLine);
 	                            // Keeps Value within the bar's range. Lines outside 1 to the page
 	                            // count are ignored.
-	                            if (currentpageNumber>0 && currentpageNumber <= progressBar.Maximum) {
-	                            	showMessage(currentpageNumber.ToString()+"/"+pageCount.ToString());
-	                            	progressBar.Value = currentpageNumber;
+	                            if (currentPageNumber>0 && currentPageNumber <= progressBar.Maximum) {
+	                            	showMessage(currentPageNumber.ToString()+"/"+pageCount.ToString());
+	                            	progressBar.Value = currentPageNumber;
 	                            }
 	                        }
 	                        catch
@@ -282,13 +282,13 @@ namespace freepdfcompressor
 	
 	            if (File.Exists(outputTextBox.Text))
 	            {
-	                FileInfo fileInfo_pdf2 = new FileInfo(outputTextBox.Text);
+	                FileInfo outputFileInfo = new FileInfo(outputTextBox.Text);
 	                // The output must be over 200 bytes to count as success.
-	                if (fileInfo_pdf2.Length > 200)
+	                if (outputFileInfo.Length > 200)
 	                {
 	                    success = true;
 	                }
-	                if (fileInfo_pdf2.Length > fileInfo_pdf.Length)
+	                if (outputFileInfo.Length > pdfFileInfo.Length)
 	                {
 	                    MessageBox.Show("The compressed PDF file is larger than source file, you can use another \"Setting\" and try again.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 	                }
