@@ -298,9 +298,9 @@ namespace freepdfcompressor
 				MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			finally{
-				// Both flags are needed. Success with exited still false cannot happen here, but
-				// either flag alone is not enough.
-				if (success && exited != false)
+				// Both flags are needed: after a Stop the partial output can still pass the size
+				// check, and only exited then stays false.
+				if (success && exited)
 	            {
 	        		showMessage("Done");
 	                MessageBox.Show("The compressed PDF file has been successfully created.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
