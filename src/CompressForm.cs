@@ -21,7 +21,7 @@ namespace freepdfcompressor
         }
 
         private void linkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            System.Diagnostics.Process.Start(linkLabel.Text);
+            Process.Start(linkLabel.Text);
         }
 
         private void pdfButton_Click(object sender, EventArgs e)
@@ -124,7 +124,7 @@ namespace freepdfcompressor
                     {
                         // Deletes first so Ghostscript never writes over the old file. A failure
                         // is caught and detected by the check below.
-                        File.Delete(outputTextBox.Text);	// Delete First
+                        File.Delete(outputTextBox.Text);
                     }
                     catch
                     {
